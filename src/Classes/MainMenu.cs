@@ -660,7 +660,7 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
                         spriteBatch.DrawString(menuItem, highscores[2], new Vector2(25, 200), Color.White, 0, Vector2.Zero, 0.35f, SpriteEffects.None, 1);
                         spriteBatch.DrawString(menuItem, highscores[3], new Vector2(25, 230), Color.White, 0, Vector2.Zero, 0.35f, SpriteEffects.None, 1);
                         spriteBatch.DrawString(menuItem, highscores[4], new Vector2(25, 260), Color.White, 0, Vector2.Zero, 0.35f, SpriteEffects.None, 1);
-                        spriteBatch.DrawString(menuItem, highscores[6], new Vector2(25, 290), Color.White, 0, Vector2.Zero, 0.35f, SpriteEffects.None, 1);
+                        spriteBatch.DrawString(menuItem, highscores[5], new Vector2(25, 290), Color.White, 0, Vector2.Zero, 0.35f, SpriteEffects.None, 1);
 
                         spriteBatch.DrawString(menuItem, "pts", new Vector2(175, 140), Color.White, 0, Vector2.Zero, 0.25f, SpriteEffects.None, 1);
                         spriteBatch.DrawString(menuItem, "pts", new Vector2(175, 170), Color.White, 0, Vector2.Zero, 0.25f, SpriteEffects.None, 1);

@@ -10,11 +10,11 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
 
         public void CollectScores(int newScore)
         {
-            if (!Directory.Exists("Content\\"))
+            if (!Directory.Exists("Content/"))
             {
-                Directory.CreateDirectory("Content\\");
+                Directory.CreateDirectory("Content/");
             }
-            StreamWriter scorelist = new StreamWriter("Content\\scorelist.txt", true);//automatisches abspeichern eines jeden highscooring bei jedem hardspiel erfordert ständig 
+            StreamWriter scorelist = new StreamWriter("Content/scorelist.txt", true);//automatisches abspeichern eines jeden highscooring bei jedem hardspiel erfordert ständig 
             //ordnens und evtl. Löschen überflüssiger Objekte beim Sortieren der Bestenliste, daher: Manuell...
             scorelist.WriteLine();
             // Each score is preceded by a blank line, so the file alternates blank line and score,
@@ -29,7 +29,7 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
             // The capacity fixes the list length: always exactly ten entries are returned, best
             // first.
             toTen.Capacity = 10;
-            StreamReader savedScores = new StreamReader("Content\\scorelist.txt");
+            StreamReader savedScores = new StreamReader("Content/scorelist.txt");
             // This ReadLine consumes the blank separator line and the next ReadLine returns the
             // score, so lines must keep the blank-then-score pairing.
             while (savedScores.ReadLine() != null)
@@ -71,11 +71,11 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
             {
                 ranking[i] = Convert.ToInt32(scorings[i]);
             }
-            if (!Directory.Exists("Content\\"))
+            if (!Directory.Exists("Content/"))
             {
-                Directory.CreateDirectory("Content\\");
+                Directory.CreateDirectory("Content/");
             }
-            StreamWriter scorelist = new StreamWriter("Content\\advmode.txt", false);
+            StreamWriter scorelist = new StreamWriter("Content/advmode.txt", false);
             // Only the first entry is checked, so the scores must already be sorted best first, as
             // RememberScores returns them; an empty array throws here.
             if (ranking[0] >= 52000)
@@ -92,7 +92,7 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
         public bool AdvCheck()
         {
             bool advModeUnlocked = false;
-            StreamReader scorelist= new StreamReader("Content\\advmode.txt");
+            StreamReader scorelist= new StreamReader("Content/advmode.txt");
             string checkString = scorelist.ReadLine();
             // Any content other than exactly "true", including an empty file, leaves adventure
             // mode locked.
