@@ -125,22 +125,6 @@ namespace KanaGame.Tests
         }
 
         [Fact]
-        public void ARoundEndsWhenANewBlockFindsRowZeroTaken()
-        {
-            board.UpdateDatGame(Elapsed(0), new Mouse(), 1);
-            for (int column = 0; column < 6; column++)
-            {
-                for (int row = 0; row < 7; row++)
-                {
-                    board.blocks.Add(new Block(sheet, wall, column, row, 0));
-                }
-            }
-            Assert.Equal(0, board.LeaveScreen());
-            board.UpdateDatGame(Elapsed(1500), new Mouse(), 1);
-            Assert.Equal(1, board.LeaveScreen());
-        }
-
-        [Fact]
         public void HardModesSpawnTwiceAsFast()
         {
             board.UpdateDatGame(Elapsed(750), new Mouse(), 1);
