@@ -36,8 +36,7 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
             {
                 scoreList.Add(savedScores.ReadLine());
             }
-            string[] preStore = scoreList.ToArray();
-            int[] ranking = new int[preStore.Length];
+            int[] ranking = new int[scoreList.Count];
             for (int i = 0; i < ranking.Length; i++)
             {
                 ranking[i] = Convert.ToInt32(scoreList[i]);
@@ -75,25 +74,25 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
             {
                 Directory.CreateDirectory("Content/");
             }
-            StreamWriter scorelist = new StreamWriter("Content/advmode.txt", false);
+            StreamWriter advmode = new StreamWriter("Content/advmode.txt", false);
             // Only the first entry is checked, so the scores must already be sorted best first, as
             // RememberScores returns them; an empty array throws here.
             if (ranking[0] >= 52000)
             {
-                scorelist.Write("true");
+                advmode.Write("true");
             }
             else
             {
-                scorelist.Write("false");
+                advmode.Write("false");
             }
-            scorelist.Close();
+            advmode.Close();
 
         }
         public bool AdvCheck()
         {
             bool advModeUnlocked = false;
-            StreamReader scorelist= new StreamReader("Content/advmode.txt");
-            string checkString = scorelist.ReadLine();
+            StreamReader advmode = new StreamReader("Content/advmode.txt");
+            string checkString = advmode.ReadLine();
             // Any content other than exactly "true", including an empty file, leaves adventure
             // mode locked.
             if (checkString == "true")
@@ -104,7 +103,7 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
             {
                 advModeUnlocked = false;
             }
-            scorelist.Close();
+            advmode.Close();
             return advModeUnlocked;
         }
     }
