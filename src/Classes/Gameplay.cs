@@ -103,11 +103,8 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
 
         protected override void Update(GameTime gameTime)
         {
-            GamePadState gamePad = GamePad.GetState(PlayerIndex.One);
-            GamePadButtons buttons;
             //if the player exits the game, close the game
-            buttons = gamePad.Buttons;
-            if (buttons.Back == ButtonState.Pressed) Exit();
+            if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed) Exit();
 
             //Update Mouse
             mouse.UpdateMouse();
