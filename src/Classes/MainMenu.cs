@@ -44,7 +44,7 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
             KClogo = Content.Load<Texture2D>("sprites//kclogo_full");
         }
 
-        public void Update(GameTime gameTime, Classes.Mouse mouse, bool advunlock, Song[] BGM)
+        public void Update(GameTime gameTime, Mouse mouse, bool advunlock, Song[] BGM)
         {
             advUnlock = advunlock;
             Rectangle exitRect = new Rectangle(85, 325, 175, 35);
@@ -53,49 +53,49 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
                 case Menu.mainMenu:
                     if (advUnlock == false)
                     {
-                        Rectangle hiraganank = new Rectangle(65, 145, 175, 35);
-                        Rectangle katakanank = new Rectangle(65, 175, 175, 35);
-                        Rectangle settingsnk = new Rectangle(65, 265, 175, 35);
-                        Rectangle scoresnk = new Rectangle(45, 295, 175, 35);
+                        Rectangle hiraganaRect = new Rectangle(65, 145, 175, 35);
+                        Rectangle katakanaRect = new Rectangle(65, 175, 175, 35);
+                        Rectangle settingsRect = new Rectangle(65, 265, 175, 35);
+                        Rectangle scoresRect = new Rectangle(45, 295, 175, 35);
                         exitRect = new Rectangle(90, 325, 175, 35);
 
                         if (mouse.newLeftClick == true)
                         {
-                            if (mouse.mouseRectangle.Intersects(hiraganank))
+                            if (mouse.mouseRectangle.Intersects(hiraganaRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = hiraganank.X + 5;
-                                blockRectangle.Y = hiraganank.Y;
+                                blockRectangle.X = hiraganaRect.X + 5;
+                                blockRectangle.Y = hiraganaRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.playh;
                             }
 
-                            else if (mouse.mouseRectangle.Intersects(katakanank))
+                            else if (mouse.mouseRectangle.Intersects(katakanaRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = katakanank.X + 5;
-                                blockRectangle.Y = katakanank.Y;
+                                blockRectangle.X = katakanaRect.X + 5;
+                                blockRectangle.Y = katakanaRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.playk;
                             }
 
-                            else if (mouse.mouseRectangle.Intersects(settingsnk))
+                            else if (mouse.mouseRectangle.Intersects(settingsRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = settingsnk.X + 5;
-                                blockRectangle.Y = settingsnk.Y;
+                                blockRectangle.X = settingsRect.X + 5;
+                                blockRectangle.Y = settingsRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.settings;
                             }
 
-                            else if (mouse.mouseRectangle.Intersects(scoresnk))
+                            else if (mouse.mouseRectangle.Intersects(scoresRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = scoresnk.X + 5;
-                                blockRectangle.Y = scoresnk.Y;
+                                blockRectangle.X = scoresRect.X + 5;
+                                blockRectangle.Y = scoresRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.scores;
@@ -123,31 +123,31 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
                     }
                     else if (advUnlock == true)
                     {
-                        Rectangle hiraganank = new Rectangle(65, 145, 175, 35);
-                        Rectangle katakanank = new Rectangle(65, 205, 175, 35);
+                        Rectangle hiraganaRect = new Rectangle(65, 145, 175, 35);
+                        Rectangle katakanaRect = new Rectangle(65, 205, 175, 35);
                         Rectangle hiraFind = new Rectangle(109, 175, 175, 35);
                         Rectangle kataFind = new Rectangle(109, 235, 175, 35);
-                        Rectangle settingsnk = new Rectangle(65, 265, 175, 35);
-                        Rectangle scoresnk = new Rectangle(45, 295, 175, 35);
+                        Rectangle settingsRect = new Rectangle(65, 265, 175, 35);
+                        Rectangle scoresRect = new Rectangle(45, 295, 175, 35);
                         exitRect = new Rectangle(90, 325, 175, 35);
 
                         if (mouse.newLeftClick == true)
                         {
-                            if (mouse.mouseRectangle.Intersects(hiraganank))
+                            if (mouse.mouseRectangle.Intersects(hiraganaRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = hiraganank.X + 5;
-                                blockRectangle.Y = hiraganank.Y;
+                                blockRectangle.X = hiraganaRect.X + 5;
+                                blockRectangle.Y = hiraganaRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.playh;
                             }
 
-                            else if (mouse.mouseRectangle.Intersects(katakanank))
+                            else if (mouse.mouseRectangle.Intersects(katakanaRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = katakanank.X + 5;
-                                blockRectangle.Y = katakanank.Y;
+                                blockRectangle.X = katakanaRect.X + 5;
+                                blockRectangle.Y = katakanaRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.playk;
@@ -173,21 +173,21 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
                                 whichMenu = Menu.hardk;
                             }
 
-                            else if (mouse.mouseRectangle.Intersects(settingsnk))
+                            else if (mouse.mouseRectangle.Intersects(settingsRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = settingsnk.X + 5;
-                                blockRectangle.Y = settingsnk.Y;
+                                blockRectangle.X = settingsRect.X + 5;
+                                blockRectangle.Y = settingsRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.settings;
                             }
 
-                            else if (mouse.mouseRectangle.Intersects(scoresnk))
+                            else if (mouse.mouseRectangle.Intersects(scoresRect))
                             {
                                 selection.Play();
-                                blockRectangle.X = scoresnk.X + 5;
-                                blockRectangle.Y = scoresnk.Y;
+                                blockRectangle.X = scoresRect.X + 5;
+                                blockRectangle.Y = scoresRect.Y;
                                 blockRectangle.Width = 35;
                                 blockRectangle.Height = 35;
                                 whichMenu = Menu.scores;
@@ -722,27 +722,27 @@ namespace TheKanaContrAPPtion_ComputerV1.Classes
         //4 = Return to game page
         public int LeaveScreen()
         {
-            if (whichMenu == Classes.Menu.playh)
+            if (whichMenu == Menu.playh)
             {
                 return 1;
             }
-            else if (whichMenu == Classes.Menu.playk)
+            else if (whichMenu == Menu.playk)
             {
                 return 2;
             }
-            else if (whichMenu == Classes.Menu.exit)
+            else if (whichMenu == Menu.exit)
             {
                 return 3;
             }
-            else if (whichMenu == Classes.Menu.returnGame)
+            else if (whichMenu == Menu.returnGame)
             {
                 return 4;
             }
-            else if (whichMenu == Classes.Menu.hardh)
+            else if (whichMenu == Menu.hardh)
             {
                 return 5;
             }
-            else if (whichMenu == Classes.Menu.hardk)
+            else if (whichMenu == Menu.hardk)
             {
                 return 6;
             }
